@@ -1,0 +1,11 @@
+namespace ДКР6
+{
+    public class Program
+    {
+        public static void Main()
+        {
+            QueueExample.QueueExample.EnsureStorage();
+            QueueExample.QueueExample.RunMenu();
+        }
+    }
+}
