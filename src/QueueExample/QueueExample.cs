@@ -92,18 +92,19 @@ namespace QueueExample
             }
         }
 
-        // Читаем целое число и отбрасываем остаток строки
+        // Читаем целое число и отбрасываем остаток строки; строки, не начинающиеся с числа, пропускаем
         private static int ReadInteger()
         {
             string line;
+            int result;
             do
             {
                 line = Console.ReadLine();
                 if (line == null)
                     throw new System.IO.EndOfStreamException();
-            } while (line.Trim().Length == 0);
-            string token = line.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)[0];
-            return int.Parse(token);
+            } while (line.Trim().Length == 0
+                || !int.TryParse(line.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)[0], out result));
+            return result;
         }
 
         // Основной метод программы

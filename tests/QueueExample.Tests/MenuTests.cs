@@ -53,9 +53,9 @@ namespace QueueExample.Tests
         }
 
         [Fact]
-        public void BlankLinesSkippedAndOnlyFirstNumberOnLineRead()
+        public void BlankAndNonNumericLinesSkippedAndOnlyFirstNumberOnLineRead()
         {
-            string output = Run("\n  \n1 9\n\n7 8\n3\n4\n");
+            string output = Run("\n  \nabc\n1 9\n\nx 5\n99999999999\n7 8\n3\n4\n");
 
             Assert.Contains("Элементы в очереди:" + NL + "7 " + NL, output);
         }
